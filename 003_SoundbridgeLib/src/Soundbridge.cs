@@ -40,6 +40,13 @@ namespace SoundbridgeLib
         /// SendCommand.
         /// </summary>
         private Dictionary<RCPCommand, string> _CommandMap;
+
+        /// <summary>
+        /// The names of the last ListServers reply; ServerConnect takes an index into it.
+        /// </summary>
+        private List<string> _ServerList;
+
+        private string _ConnectedServer;
         #endregion
 
         #region Constructor
@@ -71,6 +78,14 @@ namespace SoundbridgeLib
             _CommandMap.Add(RCPCommand.Repeat, "Repeat");
             _CommandMap.Add(RCPCommand.GetTransportState, "GetTransportState");
             _CommandMap.Add(RCPCommand.GetCurrentSongInfo, "GetCurrentSongInfo");
+            _CommandMap.Add(RCPCommand.GetElapsedTime, "GetElapsedTime");
+            _CommandMap.Add(RCPCommand.GetTotalTime, "GetTotalTime");
+            _CommandMap.Add(RCPCommand.GetCurrentNowPlayingIndex, "GetCurrentNowPlayingIndex");
+            _CommandMap.Add(RCPCommand.SetServerFilter, "SetServerFilter");
+            _CommandMap.Add(RCPCommand.ListServers, "ListServers");
+            _CommandMap.Add(RCPCommand.SetServerConnectPassword, "SetServerConnectPassword");
+            _CommandMap.Add(RCPCommand.ServerConnect, "ServerConnect");
+            _CommandMap.Add(RCPCommand.GetConnectedServer, "GetConnectedServer");
             #endregion
         }
         #endregion
@@ -157,6 +172,49 @@ namespace SoundbridgeLib
             }
 
             return sResponse;
+        }
+
+        /// <summary>
+        /// Sends a query and returns the text after "Name: "; a missing prefix or an error word
+        /// such as "GenericError" throws.
+        /// </summary>
+        private string GetValue(RCPCommand cmd)
+        {
+            if (!_ConnectedToServer)
+                throw new SoundBridgeException("Not connected to Soundbridge");
+
+            string response;
+            SendCommand(cmd, "", out response);
+
+            Match match = new Regex(_CommandMap[cmd] + @": (.+)").Match(response);
+            if (!match.Success || match.Groups[1].Value.Contains("Error"))
+                throw new SoundBridgeException("Invalid response from Soundbridge: " + response);
+            return match.Groups[1].Value;
+        }
+
+        /// <summary>
+        /// Reads a list reply ("Name: ListResultSize N", one "Name: item" line each,
+        /// "Name: ListResultEnd", or only "Name: ListResultEmpty") up to its closing line.
+        /// </summary>
+        private List<string> GetListItems(RCPCommand cmd, string response)
+        {
+            string prefix = _CommandMap[cmd] + ": ";
+            List<string> items = new List<string>();
+
+            if (response.StartsWith(prefix + "ListResultEmpty"))
+                return items;
+            if (!response.StartsWith(prefix + "ListResultSize"))
+                throw new SoundBridgeException("Invalid response from Soundbridge: " + response);
+
+            while (response.IndexOf(prefix + "ListResultEnd") == -1)
+                response += GetCommandOutput();
+
+            foreach (string line in response.Split("\n".ToCharArray()))
+            {
+                if (line.StartsWith(prefix) && !line.StartsWith(prefix + "ListResult"))
+                    items.Add(line.Substring(prefix.Length));
+            }
+            return items;
         }
         #endregion
 
@@ -428,7 +486,24 @@ namespace SoundbridgeLib
 
         public TimeSpan ElapsedTime
         {
-            get { throw new Exception("The method or operation is not implemented."); }
+            get { return ParseTime(GetValue(RCPCommand.GetElapsedTime)); }
+        }
+
+        /// <summary>
+        /// Times come as "[h:]m:ss".
+        /// </summary>
+        private static TimeSpan ParseTime(string value)
+        {
+            string[] parts = value.Split(':');
+            int[] numbers = new int[3];
+            if (parts.Length < 2 || parts.Length > 3)
+                throw new SoundBridgeException("Invalid time returned from Soundbridge: " + value);
+            for (int i = 0; i < parts.Length; i++)
+            {
+                if (!int.TryParse(parts[i], out numbers[3 - parts.Length + i]))
+                    throw new SoundBridgeException("Invalid time returned from Soundbridge: " + value);
+            }
+            return new TimeSpan(numbers[0], numbers[1], numbers[2]);
         }
 
         #endregion
@@ -437,7 +512,7 @@ namespace SoundbridgeLib
 
         public TimeSpan TotalTime
         {
-            get { throw new Exception("The method or operation is not implemented."); }
+            get { return ParseTime(GetValue(RCPCommand.GetTotalTime)); }
         }
 
         #endregion
@@ -446,31 +521,100 @@ namespace SoundbridgeLib
 
         public int CurrentNowPlayingIndex
         {
-            get { throw new Exception("The method or operation is not implemented."); }
+            get
+            {
+                string value = GetValue(RCPCommand.GetCurrentNowPlayingIndex);
+                int index;
+                if (!int.TryParse(value, out index))
+                    throw new SoundBridgeException("Invalid index returned from Soundbridge: " + value);
+                return index;
+            }
         }
 
         #endregion
 
 
+        #region Media Servers
+
+        /// <summary>
+        /// Sets the server filter to the lower-case name of the ServerTypes value, then lists the
+        /// servers it lets through.
+        /// </summary>
         public List<string> ListServers(int ServerTypes)
         {
-            throw new Exception("The method or operation is not implemented.");
+            if (!_ConnectedToServer)
+                throw new SoundBridgeException("Not connected to Soundbridge");
+
+            string response;
+            SendCommand(RCPCommand.SetServerFilter, ((SoundbridgeLib.ServerTypes)ServerTypes).ToString().ToLower(), out response);
+            if (!new Regex(@"SetServerFilter: (OK)").Match(response).Success)
+                throw new SoundBridgeException("Setting server filter failed, response: " + response);
+
+            SendCommand(RCPCommand.ListServers, "", out response);
+            _ServerList = GetListItems(RCPCommand.ListServers, response);
+            return _ServerList;
         }
 
         public System.Security.SecureString ServerConnectPassword
         {
-            set { throw new Exception("The method or operation is not implemented."); }
+            set
+            {
+                if (!_ConnectedToServer)
+                    throw new SoundBridgeException("Not connected to Soundbridge");
+
+                string password = "";
+                if (value != null)
+                {
+                    IntPtr ptr = System.Runtime.InteropServices.Marshal.SecureStringToGlobalAllocUnicode(value);
+                    try { password = System.Runtime.InteropServices.Marshal.PtrToStringUni(ptr); }
+                    finally { System.Runtime.InteropServices.Marshal.ZeroFreeGlobalAllocUnicode(ptr); }
+                }
+
+                string response;
+                SendCommand(RCPCommand.SetServerConnectPassword, password, out response);
+                if (!new Regex(@"SetServerConnectPassword: (OK)").Match(response).Success)
+                    throw new SoundBridgeException("Setting server password failed, response: " + response);
+            }
         }
 
+        /// <summary>
+        /// Connects to the server named by ConnectedServer, found by its place in the last server
+        /// list (all servers are listed first when there is none), and reads the transaction to
+        /// its end.
+        /// </summary>
         public void Connect()
         {
-            throw new Exception("The method or operation is not implemented.");
+            if (!_ConnectedToServer)
+                throw new SoundBridgeException("Not connected to Soundbridge");
+
+            if (_ServerList == null)
+                ListServers((int)SoundbridgeLib.ServerTypes.ALL);
+            int index = _ServerList.IndexOf(_ConnectedServer);
+            if (index == -1)
+                throw new SoundBridgeException("Unknown media server: " + _ConnectedServer);
+
+            string response;
+            SendCommand(RCPCommand.ServerConnect, index.ToString(), out response);
+            if (!response.StartsWith("ServerConnect: TransactionInitiated"))
+                throw new SoundBridgeException("Invalid response from Soundbridge: " + response);
+            while (response.IndexOf("ServerConnect: TransactionComplete") == -1)
+                response += GetCommandOutput();
+
+            if (response.IndexOf("ServerConnect: Connected") == -1)
+                throw new SoundBridgeException("Connecting to media server failed, response: " + response);
         }
 
+        /// <summary>
+        /// Set names the server that Connect() connects to; get asks the player which one it is
+        /// connected to, and throws when it is connected to none.
+        /// </summary>
         public string ConnectedServer
         {
-            get { throw new Exception("The method or operation is not implemented."); }
+            get { return GetValue(RCPCommand.GetConnectedServer); }
+            set { _ConnectedServer = value; }
         }
+
+        #endregion
 
         #region IDisposable Members
 
@@ -507,14 +651,16 @@ namespace SoundbridgeLib
         #region ICurrentSongInfo Members
 
         /// <summary>
-        /// Sends the song-info request and returns an empty SongInfo; the reply lines are split on
-        /// LF but not copied into it. Unlike the other commands, it does not check the connection
-        /// flag first.
+        /// Sends the song-info request and fills a SongInfo from the "field: value" items of the
+        /// list reply; fields that are not sent keep their defaults.
         /// </summary>
         public void GetCurrentSongInfo(out SongInfo si)
         {
             try
             {
+                if (!_ConnectedToServer)
+                    throw new SoundBridgeException("Not connected to Soundbridge");
+
                 string response = "";
 
                 SendCommand(RCPCommand.GetCurrentSongInfo, "", out response);
@@ -523,7 +669,32 @@ namespace SoundbridgeLib
 
                 si = new SongInfo();
                 
-                string[] results = response.Split("\n".ToCharArray());
+                foreach (string item in GetListItems(RCPCommand.GetCurrentSongInfo, response))
+                {
+                    int colon = item.IndexOf(": ");
+                    if (colon == -1) continue;
+                    string value = item.Substring(colon + 2);
+                    int number;
+                    int.TryParse(value, out number);
+                    switch (item.Substring(0, colon))
+                    {
+                        case "id": si.ID = number; break;
+                        case "title": si.Title = value; break;
+                        case "artist": si.Artist = value; break;
+                        case "composer": si.Composer = value; break;
+                        case "genre": si.Genre = value; break;
+                        case "format": si.Format = value; break;
+                        case "songFormat": si.SongFormat = value; break;
+                        case "formatDescription": si.FormatDescription = value; break;
+                        case "url": si.Url = value; break;
+                        case "year": si.Year = number; break;
+                        case "trackNumber": si.TrackNumber = number; break;
+                        case "trackLength": si.TrackLength = TimeSpan.FromMilliseconds(number); break;
+                        case "bitRate": si.BitRate = number; break;
+                        case "sampleRate": si.SampleRate = number; break;
+                        case "size": si.Size = number; break;
+                    }
+                }
             }
             catch(Exception)
             { throw; }
@@ -545,7 +716,15 @@ namespace SoundbridgeLib
             Shuffle,
             Repeat,
             GetTransportState,
-            GetCurrentSongInfo
+            GetCurrentSongInfo,
+            GetElapsedTime,
+            GetTotalTime,
+            GetCurrentNowPlayingIndex,
+            SetServerFilter,
+            ListServers,
+            SetServerConnectPassword,
+            ServerConnect,
+            GetConnectedServer
         }
     }
 }
