@@ -665,6 +665,7 @@ namespace IpPbxMPC
 						newApps[2] = Config.Apps[1];
 						newApps[3] = Config.Apps[2];
 						newApps[4] = new IpPbxWMP();
+						newApps[5] = new IpPbxSoundbBridge();
 						Config.Apps = newApps;
 					}
 					else if (Config.Apps.Length == 4)
@@ -675,6 +676,7 @@ namespace IpPbxMPC
 						newApps[2] = Config.Apps[2];
 						newApps[3] = Config.Apps[3];
 						newApps[4] = new IpPbxWMP();
+						newApps[5] = new IpPbxSoundbBridge();
 						Config.Apps = newApps;
 					}
 					else if (Config.Apps.Length == 5)
@@ -684,8 +686,8 @@ namespace IpPbxMPC
 						newApps[1] = Config.Apps[1];
 						newApps[2] = Config.Apps[2];
 						newApps[3] = Config.Apps[3];
-						newApps[3] = Config.Apps[4];
-						newApps[4] = new IpPbxWMP();
+						newApps[4] = Config.Apps[4];
+						newApps[5] = new IpPbxSoundbBridge();
 						Config.Apps = newApps;
 					}
 					// all other						=> default configuration
@@ -860,12 +862,11 @@ namespace IpPbxMPC
 					ce.Param <= SpeedDialKeys.GetUpperBound(0) )
 				{
 					// SpeedDialKeys is packed: only named keys are stored, from slot 0 upward, and
-					// the unused trailing slots stay null. This is why the entry is null-checked
-					// and why sd.Index, not ce.Param, is used for the monitored lookup.
-					SpeedDialKey sd = SpeedDialKeys[ce.Param];		// ce.Param is the index
-					if (sd != null)
+					// the unused trailing slots stay null. ce.Param is the key's index, so the
+					// entry is found by its Index, not by its slot.
+					foreach (SpeedDialKey sd in SpeedDialKeys)
 					{
-						if (Config.SpeedDialMonitored(sd.Index))
+						if (sd != null && sd.Index == ce.Param && Config.SpeedDialMonitored(sd.Index))
 						{
 							bAllSpeedDialsInactive = AllSpeedDialsInactive();
 						}
@@ -1260,6 +1261,11 @@ namespace IpPbxMPC
 				{
 					Config.SpeedDialKeys.Add(kd.Index);
 				}
+			}
+			SaveConfig();
+			if (UserID != 0)
+			{
+				clmgr.DispReleaseUser(UserID);
 			}
 		}
 		private void checkedListBoxSpeedDials_ItemCheck(object sender, System.Windows.Forms.ItemCheckEventArgs e)
