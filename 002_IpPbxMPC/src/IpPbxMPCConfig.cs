@@ -5,7 +5,8 @@ using System.Xml.Serialization;
 namespace IpPbxMPC
 {
 	/// <summary>
-	/// The settings, kept as XML by MainForm's LoadConfig and SaveConfig.
+	/// The settings, kept as XML by MainForm's LoadConfig and SaveConfig; the applications in
+	/// Apps are named here so that the XmlSerializer knows them.
 	/// </summary>
 	[XmlRoot("IpPbxMPCConfig", Namespace="http://www.pbxvendor.example/IpPbxMPCConfig", IsNullable=false)]
 	public class IpPbxMPCConfig
@@ -29,6 +30,8 @@ namespace IpPbxMPC
 		}
 
 		public ControlledApp	ControlledApplication;
+		[XmlArrayItem(typeof(IpPbxNoneApp)), XmlArrayItem(typeof(IpPbxGeneric)), XmlArrayItem(typeof(IpPbxWinamp)),
+		 XmlArrayItem(typeof(IpPbxBrowseAmp)), XmlArrayItem(typeof(IpPbxWMP)), XmlArrayItem(typeof(IpPbxSoundbBridge))]
 		public IpPbxApp[]		Apps;
 		public IpPbxEvents		EventsToReactOn;
 		[XmlArrayItem(typeof(int))]
