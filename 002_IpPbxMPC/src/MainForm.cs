@@ -857,21 +857,9 @@ namespace IpPbxMPC
 				{
 					InitSpeedDialNames();
 				}
-				if (SpeedDialKeys != null &&
-					ce.Param >= SpeedDialKeys.GetLowerBound(0) &&
-					ce.Param <= SpeedDialKeys.GetUpperBound(0) )
-				{
-					// SpeedDialKeys is packed: only named keys are stored, from slot 0 upward, and
-					// the unused trailing slots stay null. ce.Param is the key's index, so the
-					// entry is found by its Index, not by its slot.
-					foreach (SpeedDialKey sd in SpeedDialKeys)
-					{
-						if (sd != null && sd.Index == ce.Param && Config.SpeedDialMonitored(sd.Index))
-						{
-							bAllSpeedDialsInactive = AllSpeedDialsInactive();
-						}
-					}
-				}
+				// Every monitored key is asked, whichever line or key the notification is about, so
+				// that a key still in use keeps the player paused.
+				bAllSpeedDialsInactive = AllSpeedDialsInactive();
 			}
 
 			// Only check Speed dial inactivity only if speed dial monitoring is on
