@@ -102,8 +102,10 @@ namespace Tests
                     dlg.UserName = "carol";
                     dlg.DialogResult = DialogResult.OK;
                 });
-                app.UI(() => { });
-                Assert.Equal("Server: localhost, User: carol", app.UI(() => ((StatusBarPanel)app["statusBarPanelState"]).ToolTipText));
+                string tooltip = null;
+                for (int i = 0; i < 100 && tooltip != "Server: localhost, User: carol"; i++, Thread.Sleep(50))
+                    tooltip = app.UI(() => ((StatusBarPanel)app["statusBarPanelState"]).ToolTipText);
+                Assert.Equal("Server: localhost, User: carol", tooltip);
                 Assert.True(app.Config.SelfLogin);
             }
         }

@@ -51,7 +51,7 @@ namespace Tests
         /// One UI thread for all forms: under Mono the WindowsFormsSynchronizationContext serves
         /// the first UI thread only.
         /// </summary>
-        private static SynchronizationContext UIThread()
+        public static SynchronizationContext UIThread()
         {
             if (ui == null)
             {
