@@ -194,7 +194,7 @@ namespace Tests
             new Messenger().MyStatus = before;
             using (RunningForm app = new RunningForm(config))
             {
-                app.LineManager("line 0 cmsCONNECTED".Replace("CONNECTED", "DIALING"));
+                app.LineManager("line 0 cmsDIALING");
                 Assert.Equal(MISTATUS.MISTATUS_ON_THE_PHONE, new Messenger().MyStatus);
                 Assert.Equal("MSN: On the phone", app.Text("statusBarPanelMessengerState"));
                 app.LineManager("line 0 cmsIDLE");

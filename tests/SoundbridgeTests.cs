@@ -26,7 +26,6 @@ namespace Tests
         }
     }
 
-    [Collection("Players")]
     public class SoundbridgeTests : IDisposable
     {
         private readonly Soundbridge sb = new Soundbridge();
