@@ -330,8 +330,6 @@ namespace CLMGRLib {
         void PubHold();
         
         void PubActivate();
-
-        void PubDirectCall();
         
         /// <summary>
         /// The conference line is passed as an interface pointer, so it must be a line object
