@@ -134,6 +134,14 @@ namespace Tests
             Assert.Equal(WMPPlayState.wmppsPaused, WMPCtrlPlugin.CIpPbxWMPCtrlClass.Player.playState);
             app.UnPause();
             Assert.Equal(WMPPlayState.wmppsPlaying, WMPCtrlPlugin.CIpPbxWMPCtrlClass.Player.playState);
+
+            // the user stops the player during a call and plays it again: the next call pauses it
+            app.Pause();
+            WMPCtrlPlugin.CIpPbxWMPCtrlClass.Player.controls.stop();
+            app.UnPause();
+            WMPCtrlPlugin.CIpPbxWMPCtrlClass.Player.controls.play();
+            app.Pause();
+            Assert.Equal(WMPPlayState.wmppsPaused, WMPCtrlPlugin.CIpPbxWMPCtrlClass.Player.playState);
         }
 
         [Fact]
@@ -149,6 +157,13 @@ namespace Tests
             app = new IpPbxWMP();
             app.Pause();
             app.UnPause();
+
+            // a player closed during a call is not resumed
+            WMPCore closed = WMPCtrlPlugin.CIpPbxWMPCtrlClass.Player = new WMPCore();
+            app.Pause();
+            WMPCtrlPlugin.CIpPbxWMPCtrlClass.Player = null;
+            app.UnPause();
+            Assert.Equal(WMPPlayState.wmppsPaused, closed.playState);
         }
 
         [Fact]

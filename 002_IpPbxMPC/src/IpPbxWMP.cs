@@ -60,8 +60,8 @@ namespace IpPbxMPC
                 && (wmpCore.playState == WMPLib.WMPPlayState.wmppsPaused) )
 			{
 				wmpCore.controls.play();
-                bPaused = false;
 			}
+            bPaused = false;
 		}
 		public override bool ShowOptionsDlg()
 		{
@@ -76,12 +76,13 @@ namespace IpPbxMPC
 
         private void GetWMPCore()
         {
-            // The core is looked up again on every call; when the player is not running, the last
-            // found core is kept.
+            // The core is looked up again on every call; when the player is not running, there is
+            // none.
             CIpPbxWMPCtrlClass WMPCtrlPlugin 
                 = new CIpPbxWMPCtrlClass();
 
             // find the wmp
+            wmpCore = null;
             if(WMPCtrlPlugin.Running) {
                 wmpCore = (WMPLib.WMPCore) WMPCtrlPlugin.Core;
             }

@@ -169,7 +169,7 @@ namespace IpPbxMPC
 
 			// event queue between UI and Worker Thread
 			if (CEQueue == null)
-				CEQueue = new System.Collections.Queue();
+				CEQueue = System.Collections.Queue.Synchronized(new System.Collections.Queue());
 
 
 
@@ -652,9 +652,11 @@ namespace IpPbxMPC
 
 					// FileMode.Open fails if the file vanished after the Exists check. That
 					// failure is caught below and defaults are used.
-					FileStream fs = new FileStream(ConfigFilename, FileMode.Open);
-					Config	  = (IpPbxMPCConfig) serializer.Deserialize(fs);
-					fs.Close();
+					using (FileStream fs = new FileStream(ConfigFilename, FileMode.Open))
+					{
+						Config	  = (IpPbxMPCConfig) serializer.Deserialize(fs);
+						fs.Close();
+					}
 
 					// Fixture: migrate old configuration, add new applications with default values
 					if (Config.Apps.Length == 3)	// from version 1.2.2.x
@@ -760,11 +762,13 @@ namespace IpPbxMPC
 			try
 			{
 				XmlSerializer serializer = new XmlSerializer(typeof(IpPbxMPCConfig));
-				// StreamWriter overwrites the whole file. If Serialize throws, the writer is not
-				// closed here.
-				TextWriter	  writer	 = new StreamWriter(ConfigFilename);
-				serializer.Serialize(writer, Config);
-				writer.Close();
+				// StreamWriter overwrites the whole file. If Serialize throws, the writer is still
+				// closed.
+				using (TextWriter writer = new StreamWriter(ConfigFilename))
+				{
+					serializer.Serialize(writer, Config);
+					writer.Close();
+				}
 			}
 			catch(Exception e)
 			{
@@ -1180,12 +1184,12 @@ namespace IpPbxMPC
 			{
 				statusBarPanelPaused.Text	 	= "";
 			}
-			statusBarPanelState.Text		= state;
+			if (state != null)	statusBarPanelState.Text		= state;
 			if (server != null && user != null)
 			{
 				statusBarPanelState.ToolTipText = "Server: " + server + ", User: " + user;
 			}
-			else
+			else if (state != null)
 			{
 				statusBarPanelState.ToolTipText = "";
 			}
@@ -1194,9 +1198,8 @@ namespace IpPbxMPC
 
 		private void UpdateStatusBar(int paused)
 		{
-			// Empty strings are not null, so the tooltip becomes "Server: , User: " and the state
-			// text is cleared.
-			UpdateStatusBar(paused,"","","");
+			// null leaves the state text and its tooltip unchanged
+			UpdateStatusBar(paused,null,null,null);
 		}
 
 		private void UpdateStatusBar(string state, string server, string user)
