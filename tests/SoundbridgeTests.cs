@@ -119,8 +119,11 @@ namespace Tests
             Assert.Throws<SoundBridgeException>(() => other.GetCurrentSongInfo(out si));
         }
 
-        [Fact]
-        public void AGreetingOtherThanRokuReadyIsRefused()
+        /// <summary>
+        /// Connects to a player on 127.0.0.2 that greets with the given text; Connect must return
+        /// within five seconds.
+        /// </summary>
+        private static void ConnectTo(Soundbridge player, string greeting)
         {
             TcpListener listener = new TcpListener(IPAddress.Parse("127.0.0.2"), 5555);
             listener.Start();
@@ -128,17 +131,32 @@ namespace Tests
             {
                 using (TcpClient client = listener.AcceptTcpClient())
                 {
-                    byte[] hello = System.Text.Encoding.ASCII.GetBytes("hello\r\n");
+                    byte[] hello = System.Text.Encoding.ASCII.GetBytes(greeting);
                     client.GetStream().Write(hello, 0, hello.Length);
                     Thread.Sleep(500);
                 }
             });
             server.Start();
-            Soundbridge other = new Soundbridge();
-            Assert.Throws<SoundBridgeException>(() => other.Connect("127.0.0.2"));
-            Assert.False(other.IsConnected);
+            Exception error = null;
+            Thread connect = new Thread(() => { try { player.Connect("127.0.0.2"); } catch (Exception e) { error = e; } }) { IsBackground = true };
+            connect.Start();
+            bool returned = connect.Join(5000);
             server.Join();
             listener.Stop();
+            Assert.True(returned, "Connect did not return");
+            if (error != null) throw error;
+        }
+
+        [Fact]
+        public void OnlyAGreetingOfRokuReadyConnects()
+        {
+            Soundbridge other = new Soundbridge();
+            Assert.Throws<SoundBridgeException>(() => ConnectTo(other, "hello\r\n"));
+            Assert.False(other.IsConnected);
+
+            // a line break before the greeting
+            ConnectTo(other, "\r\nroku: ready\r\n");
+            Assert.True(other.IsConnected);
         }
     }
 }

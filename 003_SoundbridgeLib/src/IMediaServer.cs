@@ -6,22 +6,22 @@ using System.Security;
 namespace SoundbridgeLib
 {
     /// <summary>
-    /// The members use the default values 0 to 9, not powers of two, so combining them with bitwise
-    /// OR does not give distinct flags; DAAP is 0.
+    /// Each member is a power of two, so combining them with bitwise OR gives distinct flags; ALL
+    /// holds all of them.
     /// </summary>
     [Flags]
     public enum ServerTypes 
     {
-        DAAP,
-        UPNP,
-        RSP,
-        SLIM,
-        RADIO,
-        FLASH,
-        LINEIN,
-        AM,
-        FM,
-        ALL
+        DAAP = 1,
+        UPNP = 2,
+        RSP = 4,
+        SLIM = 8,
+        RADIO = 16,
+        FLASH = 32,
+        LINEIN = 64,
+        AM = 128,
+        FM = 256,
+        ALL = 511
     }
 
     /// <summary>

@@ -157,8 +157,9 @@ namespace SoundbridgeLib
                     }
                 } while (dataRead == true); // while we're reading data, make sure we don't reset the loop
 
-                // Only a CRLF after the first character counts; a reply starting with CRLF (index
-                // 0) does not end the wait.
+                // Line breaks before the reply are dropped, so only a CRLF that ends a reply line
+                // ends the wait.
+                sResponse = sResponse.TrimStart('\r', '\n');
                 int endOfResponse = sResponse.IndexOf("\r\n");
 
                 // If we read the end of the response, then we'll fall through
