@@ -4,7 +4,7 @@ namespace CLMGRLib
     /// Calls go by vtable slot, not by name, so the method order must match the native interface.
     /// Casting the line manager to this type queries this IID and fails if the object lacks it.
     /// </summary>
-    [global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.Guid("F8E55549-4C00-11D3-80BC-00105A653379"), global::System.Runtime.InteropServices.InterfaceType(1)]
+    [global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.Guid("F8E55549-4C00-11D3-80BC-00105A653379"), global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     public interface IClientLineMgrEx12
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]

@@ -1,6 +1,6 @@
 namespace CLMGRLib
 {
-    [global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.Guid("F8E5554F-4C00-11D3-80BC-00105A653379"), global::System.Runtime.InteropServices.InterfaceType(1)]
+    [global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.Guid("F8E5554F-4C00-11D3-80BC-00105A653379"), global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     public interface IClientLineMgrEx13
     {
         /// <summary>

@@ -4,7 +4,7 @@ namespace CLMGRLib
     /// Slot order must match the native interface. PreserveSig is not set, so a failing HRESULT
     /// surfaces as an exception rather than a return value.
     /// </summary>
-    [global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.Guid("F8E55373-4C00-11D3-80BC-00105A653379"), global::System.Runtime.InteropServices.InterfaceType(1)]
+    [global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.Guid("F8E55373-4C00-11D3-80BC-00105A653379"), global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     public interface IClientLineMgrEx2
     {
         /// <summary>

@@ -4,7 +4,7 @@ namespace CLMGRLib
     /// Slot order must match the native interface. Inserting or reordering a method shifts every
     /// later call onto the wrong native method.
     /// </summary>
-    [global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.Guid("F8E553A8-4C00-11D3-80BC-00105A653379"), global::System.Runtime.InteropServices.InterfaceType(1)]
+    [global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.Guid("F8E553A8-4C00-11D3-80BC-00105A653379"), global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     public interface IClientLineMgrEx3
     {
         /// <summary>

@@ -3,7 +3,7 @@ namespace CLMGRLib
     /// <summary>
     /// Slot order must match the native interface. The line arguments here are signed ints.
     /// </summary>
-    [global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.Guid("F8E553DC-4C00-11D3-80BC-00105A653379"), global::System.Runtime.InteropServices.InterfaceType(1)]
+    [global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.Guid("F8E553DC-4C00-11D3-80BC-00105A653379"), global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     public interface IClientLineMgrEx4
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]

@@ -3,13 +3,13 @@ namespace CLMGRLib {
     
     
     /// <summary>
-    /// COM interop declaration of the line manager's base interface. InterfaceType 1 is
-    /// ComInterfaceType.InterfaceIsIUnknown, so calls go through the vtable in declaration order.
+    /// COM interop declaration of the line manager's base interface. It derives from IUnknown
+    /// only, so calls go through the vtable in declaration order.
     /// Adding, removing or reordering members here shifts every later slot and silently calls the
     /// wrong native method.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [System.Runtime.InteropServices.GuidAttribute("F8E55367-4C00-11D3-80BC-00105A653379")]
     public interface IClientLineMgrPub {
         
@@ -121,7 +121,7 @@ namespace CLMGRLib {
     /// does not expose that interface.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [System.Runtime.InteropServices.GuidAttribute("F8E553A9-4C00-11D3-80BC-00105A653379")]
     public interface IClientLineMgrPub2 {
         
@@ -137,7 +137,7 @@ namespace CLMGRLib {
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [System.Runtime.InteropServices.GuidAttribute("F8E553DE-4C00-11D3-80BC-00105A653379")]
     public interface IClientLineMgrPub3 {
         
@@ -179,7 +179,7 @@ namespace CLMGRLib {
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [System.Runtime.InteropServices.GuidAttribute("F8E553ED-4C00-11D3-80BC-00105A653379")]
     public interface IClientLineMgrPub4 {
         
@@ -199,7 +199,7 @@ namespace CLMGRLib {
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [System.Runtime.InteropServices.GuidAttribute("F8E55422-4C00-11D3-80BC-00105A653379")]
     public interface IClientLineMgrPub5 {
         
@@ -235,7 +235,7 @@ namespace CLMGRLib {
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [System.Runtime.InteropServices.GuidAttribute("F8E5543C-4C00-11D3-80BC-00105A653379")]
     public interface IClientLineMgrPub6 {
         
@@ -243,7 +243,7 @@ namespace CLMGRLib {
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [System.Runtime.InteropServices.GuidAttribute("F8E554C0-4C00-11D3-80BC-00105A653379")]
     public interface IClientLineMgrPub7 {
         
@@ -297,7 +297,7 @@ namespace CLMGRLib {
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [System.Runtime.InteropServices.GuidAttribute("F8E55550-4C00-11D3-80BC-00105A653379")]
     public interface IClientLineMgrPub8 {
         
@@ -315,7 +315,7 @@ namespace CLMGRLib {
     /// PubGetLine or PubGetSelectedLine, and are not created directly.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [System.Runtime.InteropServices.GuidAttribute("F8E55368-4C00-11D3-80BC-00105A653379")]
     public interface IClientLinePub {
         
@@ -357,7 +357,7 @@ namespace CLMGRLib {
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(1)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [System.Runtime.InteropServices.GuidAttribute("F8E553E1-4C00-11D3-80BC-00105A653379")]
     public interface IClientLinePub2 {
         
