@@ -164,7 +164,7 @@ namespace IpPbxMPC
 			tsGeneral   = new TraceSwitch("General","General application tracing");
 			bPaused     = false;
 			bLoggedIn   = false;
-			previousState = 0;
+			previousState = MISTATUS.MISTATUS_UNKNOWN;
 
 
 			// event queue between UI and Worker Thread
@@ -1334,16 +1334,16 @@ namespace IpPbxMPC
 					{
 						mess.MyStatus = previousState;
 						Out(tsGeneral,TraceLevel.Verbose,sMember,"Set MessengerState = " + previousState);
-						// previousState goes back to 0 so that the next call starts a fresh save
+						// previousState goes back to unknown so that the next call starts a fresh save
 						// of the status.
-						previousState = 0;
+						previousState = MISTATUS.MISTATUS_UNKNOWN;
 					}
 					// this one is not possible
 					else if (previousState == MISTATUS.MISTATUS_IDLE)
 					{
 						mess.MyStatus = MISTATUS.MISTATUS_ONLINE;
 						Out(tsGeneral,TraceLevel.Verbose,sMember,"Set MessengerState = " + previousState);
-						previousState = 0;
+						previousState = MISTATUS.MISTATUS_UNKNOWN;
 					}
 				}
 			}
