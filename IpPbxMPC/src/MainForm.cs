@@ -265,7 +265,7 @@ namespace IpPbxMPC
 			// 
 			this.notifyIcon1.ContextMenu = this.contextMenu1;
 			resources.ApplyResources(this.notifyIcon1, "notifyIcon1");
-			this.notifyIcon1.DoubleClick += new System.EventHandler(this.notifyIcon1_Click);
+			this.notifyIcon1.DoubleClick += new System.EventHandler(this.notifyIcon1_DoubleClick);
 			// 
 			// contextMenu1
 			// 
@@ -282,7 +282,7 @@ namespace IpPbxMPC
 			// 
 			resources.ApplyResources(this.menuItemRestore, "menuItemRestore");
 			this.menuItemRestore.Index = 0;
-			this.menuItemRestore.Click += new System.EventHandler(this.menuItem1_Click);
+			this.menuItemRestore.Click += new System.EventHandler(this.menuItemRestore_Click);
 			// 
 			// menuItemMinimize
 			// 
@@ -1020,7 +1020,7 @@ namespace IpPbxMPC
 			return bAllInactive;
 		}
 
-		private void notifyIcon1_Click(object sender, System.EventArgs e)
+		private void notifyIcon1_DoubleClick(object sender, System.EventArgs e)
 		{
 			WindowState	  = FormWindowState.Normal;
 			Activate();
@@ -1475,7 +1475,7 @@ namespace IpPbxMPC
 			}
 		}
 
-		private void menuItem1_Click(object sender, System.EventArgs e)
+		private void menuItemRestore_Click(object sender, System.EventArgs e)
 		{
 			WindowState	  = FormWindowState.Normal;
 			Activate();
