@@ -666,7 +666,7 @@ namespace SoundbridgeLib
 
                 SendCommand(RCPCommand.GetCurrentSongInfo, "", out response);
 
-                System.Diagnostics.Debug.WriteLine("GetCurrentSongInfo() response=" + response.ToString());
+                System.Diagnostics.Debug.WriteLine("GetCurrentSongInfo() response=" + response);
 
                 si = new SongInfo();
                 
