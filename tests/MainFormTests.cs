@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The program's jobs through MainForm, with Windows Media Player's stand-in as the player.
+    /// What the program does, through MainForm, with Windows Media Player's stand-in as the player.
     /// </summary>
     public class MainFormTests
     {
